@@ -24,8 +24,8 @@ namespace sendrate
 
         private void OnDestroy()
         {
-            // UnpatchSelf removes only patches made under this id.
-            harmony.UnpatchSelf();
+            // UnpatchAll given this id removes only patches made under this id.
+            harmony.UnpatchAll(harmony.Id);
         }
     }
 }

@@ -1,0 +1,17 @@
+// Stand-in for the plugin loader's types.
+namespace BepInEx
+{
+    public class BepInPlugin : System.Attribute
+    {
+        public BepInPlugin(string guid, string name, string version)
+        {
+            GUID = guid;
+        }
+
+        public string GUID { get; }
+    }
+
+    public class BaseUnityPlugin
+    {
+    }
+}
