@@ -1,6 +1,5 @@
 using BepInEx;
 using HarmonyLib;
-using System.Linq;
 
 namespace sendrate
 {
@@ -12,10 +11,9 @@ namespace sendrate
         private const string Version = "0.0.1";
 
         /// <summary>
-        /// The Harmony id is read back from the BepInPlugin attribute, so it always matches the
-        /// plugin Guid above.
+        /// The Harmony id is the plugin Guid above.
         /// </summary>
-        private static readonly Harmony harmony = new Harmony(typeof(Mod).GetCustomAttributes(typeof(BepInPlugin), false).Cast<BepInPlugin>().First().GUID);
+        private static readonly Harmony harmony = new Harmony(Guid);
 
         private void Awake()
         {
