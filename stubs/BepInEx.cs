@@ -5,10 +5,7 @@ namespace BepInEx
     {
         public BepInPlugin(string guid, string name, string version)
         {
-            GUID = guid;
         }
-
-        public string GUID { get; }
     }
 
     public class BaseUnityPlugin
